@@ -1,0 +1,44 @@
+using UnityEngine;
+public class EF_Traffic : MonoBehaviour {
+	public GUIStyle oneway;
+	public GUIStyle twoway;
+	public Vector2 onewayposition;
+	public Vector2 onewaydimension;
+
+	public Vector2 twowayposition;
+	public Vector2 twowaydimension;
+
+	public Texture2D Bg;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnGUI()
+    {
+
+        float Ratiow = Screen.width / 1280f;
+        float Ratioh = Screen.height / 720f;
+         // Maps the 1280x720 design canvas onto the screen; 1920x1080 gives a ratio of 1.5 on both
+         // axes.
+         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Ratiow, Ratioh, 1f));
+		GUI.DrawTexture(new Rect(  0,  60, 1280, 130), Bg);
+		GUI.depth = -10 ;
+		if(GUI.Button(new Rect(onewayposition.x, onewayposition.y, onewaydimension.x, onewaydimension.y), "" ,oneway))
+		{
+			// Scenes load by build index, 3 one-way and 4 two-way, so reordering Build Settings
+			// changes the target.
+			Application.LoadLevel(3);
+		}
+		
+		if(GUI.Button(new Rect(twowayposition.x, twowayposition.y, twowaydimension.x, twowaydimension.y), "" ,twoway))
+			{
+				Application.LoadLevel(4);
+			}
+		
+    }
+}

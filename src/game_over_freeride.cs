@@ -1,0 +1,78 @@
+using UnityEngine;
+/// <summary>
+/// Free-ride game-over screen. It has no score row and reads from BikeGUI_freeride statics.
+/// </summary>
+public class game_over_freeride : MonoBehaviour {
+	public GUIStyle home;
+	public GUIStyle restart;
+	public GUIStyle resume;
+	public GUIStyle pause_text;
+	
+	public Vector2 homeposition;
+	public Vector2 homedimension;
+	
+
+
+	public Vector2 resumeposition;
+	public Vector2 resumedimension;
+	public Texture2D pause_Bg;
+	
+	public static string score = null;
+	 public static int high_speed;
+	 public static int points;
+   public static int speed;
+   public int save_speed = 100;
+	// Use this for initialization
+	void Start () {
+		// Points and top speed are captured once at Start. Only distance is refreshed per frame.
+		points=BikeGUI_freeride.score_point;
+		high_speed=BikeGUI_freeride.new_speed;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		score = BikeGUI_freeride.new_distance;
+		
+		Debug.LogError(BikeGUI_freeride.new_speed);
+		 if (speed >= save_speed)
+        {
+            save_speed = speed;
+            Debug.LogError(save_speed);
+        }
+    }
+    void OnGUI()
+    {
+
+        float Ratiow = Screen.width / 1280f;
+        float Ratioh = Screen.height / 720f;
+         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Ratiow, Ratioh, 1f));
+		GUI.DrawTexture(new Rect(  0,  0  , 1280 , 720), pause_Bg);
+		BikeGUI_freeride p = (BikeGUI_freeride)transform.GetComponent("BikeGUI_freeride");
+		GUI.depth = -10 ;
+	
+		if(GUI.Button(new Rect(homeposition.x, homeposition.y, homedimension.x, homedimension.y), "" ,home))
+		{
+			Application.LoadLevel(0);
+		}
+
+		
+		if(GUI.Button(new Rect(resumeposition.x, resumeposition.y, resumedimension.x, resumedimension.y), "" ,restart))
+		{
+			this.gameObject.SetActive(false);
+			// Time.timeScale is global across scene loads, so it is restored to 1 before the
+			// reload.
+			Time.timeScale = 1;
+			Application.LoadLevel(Application.loadedLevel);
+		}
+		
+		// Captions sit at x=370 and values at x=570 in 1280x720 units, with distance at y=340.
+		GUI.Label(new Rect(370,260 ,300 , 300),"Hi-Speed : " , pause_text);
+		GUI.Label(new Rect(570,260 ,300 , 300),"" + high_speed , pause_text);
+		GUI.Label(new Rect(630,260 ,300 , 300),"KM/H" , pause_text);
+		GUI.Label(new Rect(570,340 ,300 , 300),"" + score+"KM" , pause_text);
+				GUI.Label(new Rect(370,340 ,300 , 300),"Distance : " , pause_text);
+		
+	}
+}
