@@ -13,6 +13,7 @@ public class Main_menu : MonoBehaviour
     public GUIStyle More;
     public GUIStyle Help;
     public GUIStyle Exit;
+    public GUIStyle About;
 
     public Vector2 NextPosition;
     public Vector2 NextDimension;
@@ -28,6 +29,9 @@ public class Main_menu : MonoBehaviour
 
     public Vector2 ExitPositon;
     public Vector2 ExitDimension;
+
+    public Vector2 AboutPosition;
+    public Vector2 AboutDimension;
 
    
     public GameObject Game_mode;
@@ -92,6 +96,12 @@ public class Main_menu : MonoBehaviour
         {
             gameObject.SetActive(false);
             exit.gameObject.SetActive(true);
+        }
+
+        if (GUI.Button(new Rect(AboutPosition.x, AboutPosition.y, AboutDimension.x, AboutDimension.y), string.Empty, About))
+        {
+            gameObject.SetActive(false);
+            about.gameObject.SetActive(true);
         }
        
 

@@ -54,6 +54,7 @@ public class game_over_freeride : MonoBehaviour {
 	
 		if(GUI.Button(new Rect(homeposition.x, homeposition.y, homedimension.x, homedimension.y), "" ,home))
 		{
+			Time.timeScale = 1;
 			Application.LoadLevel(0);
 		}
 

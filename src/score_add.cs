@@ -31,6 +31,7 @@ public class score_add : MonoBehaviour {
 	/// </summary>
 	public void OnTriggerEnter(Collider other)
 	{
+	score += 100;
 	popup.gameObject.SetActive(true);
 	StartCoroutine(Example());
 	Debug.LogError("+100");
