@@ -167,7 +167,9 @@ public static class Game
             vehicle.transform.position = new Vector3(i % 2 == 0 ? 2 : -2, 0, 20 * i);
             typeof(vehiclescontroler).GetField("vehicle" + i).SetValue(traffic, vehicle.transform);
         }
-        Make<vehiclescontroler1>("vehiclescontroler1").transform.position = new Vector3(2, 0, 30);
+        var lone = Make<vehiclescontroler1>("vehiclescontroler1");
+        lone.transform.position = new Vector3(2, 0, 30);
+        lone.GetComponent<vehiclescontroler1>().vehicleSpeed = 0.3f;
 
         gate = Make<score_add>("score_add");
         gate.transform.position = new Vector3(0, 0, 50);

@@ -30,14 +30,14 @@ public class EW_Traffic : MonoBehaviour {
 		GUI.depth = -10 ;
 		if(GUI.Button(new Rect(onewayposition.x, onewayposition.y, onewaydimension.x, onewaydimension.y), "" ,oneway))
 		{
-			// Build index 1 is one-way and 2 is two-way; moving scenes in Build Settings changes
+			// Build index 5 is one-way and 6 is two-way; moving scenes in Build Settings changes
 			// them.
-			Application.LoadLevel(1);
+			Application.LoadLevel(5);
 		}
 		
 		if(GUI.Button(new Rect(twowayposition.x, twowayposition.y, twowaydimension.x, twowaydimension.y), "" ,twoway))
 		{
-			Application.LoadLevel(2);
+			Application.LoadLevel(6);
 		}
 		
     }

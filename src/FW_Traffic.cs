@@ -29,13 +29,13 @@ public class FW_Traffic : MonoBehaviour {
 		GUI.depth = -10 ;
 		if(GUI.Button(new Rect(onewayposition.x, onewayposition.y, onewaydimension.x, onewaydimension.y), "" ,oneway))
 		{
-			// One-way loads build index 5 and two-way loads 6, following the Build Settings order.
-			Application.LoadLevel(5);
+			// One-way loads build index 21 and two-way loads 22, following the Build Settings order.
+			Application.LoadLevel(21);
 		}
 		
 		if(GUI.Button(new Rect(twowayposition.x, twowayposition.y, twowaydimension.x, twowaydimension.y), "" ,twoway))
 		{
-			Application.LoadLevel(6);
+			Application.LoadLevel(22);
 		}
 		
     }

@@ -27,14 +27,14 @@ public class TW_Traffic : MonoBehaviour {
 		GUI.depth = -10 ;
 		if(GUI.Button(new Rect(onewayposition.x, onewayposition.y, onewaydimension.x, onewaydimension.y), "" ,oneway))
 		{
-			// Loads build index 3 for one-way and 4 for two-way, so these follow the Build
+			// Loads build index 13 for one-way and 14 for two-way, so these follow the Build
 			// Settings order.
-			Application.LoadLevel(3);
+			Application.LoadLevel(13);
 		}
 		
 		if(GUI.Button(new Rect(twowayposition.x, twowayposition.y, twowaydimension.x, twowaydimension.y), "" ,twoway))
 		{
-			Application.LoadLevel(4);
+			Application.LoadLevel(14);
 		}
 		
     }

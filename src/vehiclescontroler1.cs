@@ -10,7 +10,7 @@ public class vehiclescontroler1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	// Uses a fixed 0.3 units per frame on world z, so 60 fps gives 18 units per second.
-	transform.position += new Vector3(0,0,0.3f);
+	// Moves vehicleSpeed units per frame on world z, so 0.3 at 60 fps gives 18 units per second.
+	transform.position += new Vector3(0,0,vehicleSpeed);
 	}
 }

@@ -96,15 +96,15 @@ public class GameTests
     [Theory]
     [InlineData("Endless", "Forest", 3, 4)]
     [InlineData("Endless", "Desert", 1, 2)]
-    [InlineData("Endless", "Winter", 1, 2)]
+    [InlineData("Endless", "Winter", 5, 6)]
     [InlineData("Endless", "City", 7, 8)]
     [InlineData("Timetrail", "Forest", 11, 12)]
     [InlineData("Timetrail", "Desert", 9, 10)]
-    [InlineData("Timetrail", "Winter", 3, 4)]
+    [InlineData("Timetrail", "Winter", 13, 14)]
     [InlineData("Timetrail", "City", 15, 16)]
     [InlineData("Freeride", "Forest", 19, 20)]
     [InlineData("Freeride", "Desert", 17, 18)]
-    [InlineData("Freeride", "Winter", 5, 6)]
+    [InlineData("Freeride", "Winter", 21, 22)]
     [InlineData("Freeride", "City", 23, 24)]
     public void TrafficChooserLoadsItsLevels(string mode, string stage, int oneway, int twoway)
     {
