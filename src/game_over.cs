@@ -49,7 +49,6 @@ public class game_over : MonoBehaviour {
         float Ratioh = Screen.height / 720f;
          GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Ratiow, Ratioh, 1f));
 		GUI.DrawTexture(new Rect(  0,  0  , 1280 , 720), pause_Bg);
-		BikeGUI p = (BikeGUI)transform.GetComponent("BikeGUI");
 		GUI.depth = -10 ;
 	
 		if(GUI.Button(new Rect(homeposition.x, homeposition.y, homedimension.x, homedimension.y), "" ,home))

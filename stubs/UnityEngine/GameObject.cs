@@ -16,7 +16,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
 
-        public Component GetComponent(string type) => gameObject.components.Find(c => c.GetType().Name == type);
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
