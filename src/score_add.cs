@@ -19,7 +19,7 @@ public class score_add : MonoBehaviour {
 	
 	
 	
-	IEnumerator Example() {
+	IEnumerator HidePopup() {
         // WaitForSeconds runs on scaled time, so the popup stays up while timeScale is 0.
         yield return new WaitForSeconds(1);
         popup.gameObject.SetActive(false);
@@ -33,7 +33,7 @@ public class score_add : MonoBehaviour {
 	{
 	score += 100;
 	popup.gameObject.SetActive(true);
-	StartCoroutine(Example());
+	StartCoroutine(HidePopup());
 	Debug.LogError("+100");
 		
 	}  
