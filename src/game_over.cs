@@ -17,7 +17,7 @@ public class game_over : MonoBehaviour {
 	public Vector2 resumedimension;
 	public Texture2D pause_Bg;
 	
-	public static string score = null;
+	public static string distance = null;
 	 public static int high_speed;
 	 public static int points;
    public static int speed;
@@ -34,7 +34,7 @@ public class game_over : MonoBehaviour {
 	void Update () {
 		
 		// Distance is re-read every frame and printed as a string with a "KM" suffix.
-		score = BikeGUI.new_distance;
+		distance = BikeGUI.new_distance;
         if (speed >= save_speed)
         {
             save_speed = speed;
@@ -76,7 +76,7 @@ public class game_over : MonoBehaviour {
 	GUI.Label(new Rect(370,260 ,300 , 300),"Hi-Speed : " , pause_text);
 		GUI.Label(new Rect(570,260 ,300 , 300),"" + high_speed , pause_text);
 		GUI.Label(new Rect(630,260 ,300 , 300),"KM/H" , pause_text);
-		GUI.Label(new Rect(570,340 ,300 , 300),"" + score+"KM" , pause_text);
+		GUI.Label(new Rect(570,340 ,300 , 300),"" + distance+"KM" , pause_text);
 			GUI.Label(new Rect(370,300 ,300 , 300),"Score : " , pause_text);
 				GUI.Label(new Rect(570,300 ,300 , 300)," "+points, pause_text);
 				GUI.Label(new Rect(370,340 ,300 , 300),"Distance : " , pause_text);

@@ -17,7 +17,7 @@ public class game_over_freeride : MonoBehaviour {
 	public Vector2 resumedimension;
 	public Texture2D pause_Bg;
 	
-	public static string score = null;
+	public static string distance = null;
 	 public static int high_speed;
 	 public static int points;
    public static int speed;
@@ -33,7 +33,7 @@ public class game_over_freeride : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		score = BikeGUI_freeride.new_distance;
+		distance = BikeGUI_freeride.new_distance;
 		
 		Debug.LogError(BikeGUI_freeride.new_speed);
 		 if (speed >= save_speed)
@@ -71,7 +71,7 @@ public class game_over_freeride : MonoBehaviour {
 		GUI.Label(new Rect(370,260 ,300 , 300),"Hi-Speed : " , pause_text);
 		GUI.Label(new Rect(570,260 ,300 , 300),"" + high_speed , pause_text);
 		GUI.Label(new Rect(630,260 ,300 , 300),"KM/H" , pause_text);
-		GUI.Label(new Rect(570,340 ,300 , 300),"" + score+"KM" , pause_text);
+		GUI.Label(new Rect(570,340 ,300 , 300),"" + distance+"KM" , pause_text);
 				GUI.Label(new Rect(370,340 ,300 , 300),"Distance : " , pause_text);
 		
 	}
